@@ -16,16 +16,14 @@ namespace Server
         public General.Customer getCustomer(int id)
         {
             // Get the current user.
-            System.Security.Principal.IPrincipal p;
             // CurrentPrincipal is the identity on the thread running this remote call, so the
             // record reflects whoever the channel authenticated, not anyone tied to id.
-            p = System.Threading.Thread.CurrentPrincipal;
+            System.Security.Principal.IPrincipal principal = System.Threading.Thread.CurrentPrincipal;
 
             // Build the data.
-            General.Customer customer;
-            customer = new General.Customer();
+            General.Customer customer = new General.Customer();
             // Identity.Name may be empty for an unauthenticated caller.
-            customer.FirstName = p.Identity.Name;
+            customer.FirstName = principal.Identity.Name;
             customer.LastName = "User";
             customer.DateOfBirth = new DateTime(1970, 7, 4);
 
